@@ -13,6 +13,7 @@ public class PackageCheckerTests
         Assert.Equal(0, PackageChecker.CompareVersion("1.2.0", "1.2.0"));
         Assert.True(PackageChecker.CompareVersion("1.3.0", "1.2.0") > 0);
         Assert.True(PackageChecker.CompareVersion("1.2.0", "1.3.0") < 0);
+        Assert.True(PackageChecker.CompareVersion("1.10.0", "1.9.0") > 0);
     }
 
     [Fact]
@@ -46,17 +47,22 @@ public class ScriptingDefineUtilsTests
         ScriptingDefineUtils.SetScriptingDefine("FOO");
         Assert.Equal("FOO;BAR", Symbols());
         Assert.True(ScriptingDefineUtils.CheckScriptingDefine("BAR"));
-        Assert.False(ScriptingDefineUtils.CheckScriptingDefine("BAZ"));
+        Assert.False(ScriptingDefineUtils.CheckScriptingDefine("FO"));
+        ScriptingDefineUtils.SetScriptingDefine("FO");
+        Assert.Equal("FOO;BAR;FO", Symbols());
     }
 
     [Fact]
     public void RemoveTakesSymbolFirstLastOrAlone()
     {
-        SetSymbols("FOO;BAR;BAZ");
+        SetSymbols("FOO;XFOO;BAR;BAZX;BAZ");
         ScriptingDefineUtils.RemoveScriptingDefine("FOO");
-        Assert.Equal("BAR;BAZ", Symbols());
+        Assert.Equal("XFOO;BAR;BAZX;BAZ", Symbols());
         ScriptingDefineUtils.RemoveScriptingDefine("BAZ");
-        Assert.Equal("BAR", Symbols());
+        Assert.Equal("XFOO;BAR;BAZX", Symbols());
+        ScriptingDefineUtils.RemoveScriptingDefine("FOO");
+        Assert.Equal("XFOO;BAR;BAZX", Symbols());
+        SetSymbols("BAR");
         ScriptingDefineUtils.RemoveScriptingDefine("BAR");
         Assert.Equal("", Symbols());
     }

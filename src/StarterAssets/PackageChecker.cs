@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using UnityEditor.PackageManager;
 
 namespace StarterAssets
@@ -20,9 +21,9 @@ namespace StarterAssets
         public static int CompareVersion(string latestVerifiedVersion, string projectVersion)
         {
 
-            // Convert versions into numeric only strings
-            string latestVerifiedConverted = latestVerifiedVersion.Replace(".", "");
-            string projectVersionConverted = projectVersion.Replace(".", "");
+            // Convert versions into numeric only strings, each number padded to four digits to keep its place
+            string latestVerifiedConverted = Regex.Replace(latestVerifiedVersion, @"\d+", m => m.Value.PadLeft(4, '0')).Replace(".", "");
+            string projectVersionConverted = Regex.Replace(projectVersion, @"\d+", m => m.Value.PadLeft(4, '0')).Replace(".", "");
 
             // Get rid of anything past a "-" sign, because that indicates pre-release
             latestVerifiedConverted = latestVerifiedConverted.Split(new[] { '-' })[0];
@@ -40,8 +41,8 @@ namespace StarterAssets
             }
 
             // Parse strings to compare, and return the result
-            int versionLatest = Int32.Parse(latestVerifiedConverted);
-            int versionCurrent = Int32.Parse(projectVersionConverted);
+            long versionLatest = Int64.Parse(latestVerifiedConverted);
+            long versionCurrent = Int64.Parse(projectVersionConverted);
 
             return versionLatest.CompareTo(versionCurrent);
         }

@@ -21,7 +21,7 @@ namespace StarterAssets
             scriptingDefineList = PlayerSettings.GetScriptingDefineSymbolsForGroup(targetGroup);
 
             // Return the search result
-            result = scriptingDefineList.Contains(scriptingDefine);
+            result = (";" + scriptingDefineList + ";").Contains(";" + scriptingDefine + ";");
             return result;
         }
 
@@ -43,7 +43,7 @@ namespace StarterAssets
             else
             {
                 // Make sure define is not already there
-                if (!currentDefines.Contains(scriptingDefine))
+                if (!(";" + currentDefines + ";").Contains(";" + scriptingDefine + ";"))
                 {
                     // It doesn't exist, so add it to the end of the list
                     PlayerSettings.SetScriptingDefineSymbolsForGroup(targetGroup, currentDefines + ";" + scriptingDefine);
@@ -63,20 +63,20 @@ namespace StarterAssets
             currentDefines = PlayerSettings.GetScriptingDefineSymbolsForGroup(targetGroup);
 
             // Check if the define has a semicolon after
-            if (currentDefines.Contains(scriptingDefine + ";"))
+            if ((";" + currentDefines).Contains(";" + scriptingDefine + ";"))
             {
                 // It does, so remove it and the semicolon after it
-                newDefines = currentDefines.Replace(scriptingDefine + ";", "");
+                newDefines = (";" + currentDefines).Replace(";" + scriptingDefine + ";", ";").Substring(1);
                 PlayerSettings.SetScriptingDefineSymbolsForGroup(targetGroup, newDefines);
 
             }
-            else if (currentDefines.Contains(";" + scriptingDefine)) // Check if the define has a semicolon before
+            else if (currentDefines.EndsWith(";" + scriptingDefine)) // Check if the define has a semicolon before
             {
                 // It does, so remove the semicolon before it and the define
-                newDefines = currentDefines.Replace(";" + scriptingDefine, "");
+                newDefines = currentDefines.Remove(currentDefines.Length - scriptingDefine.Length - 1);
                 PlayerSettings.SetScriptingDefineSymbolsForGroup(targetGroup, newDefines);
             }
-            else if (currentDefines.Contains(scriptingDefine)) // Check if the define exists on its own
+            else if (currentDefines == scriptingDefine) // Check if the define exists on its own
             {
                 // The define did not exist with any semicolons, so remove it directly
                 newDefines = currentDefines.Replace(scriptingDefine, "");

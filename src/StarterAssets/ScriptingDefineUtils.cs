@@ -15,14 +15,12 @@ namespace StarterAssets
             // own symbol lists.
             BuildTargetGroup targetGroup = EditorUserBuildSettings.selectedBuildTargetGroup;
             string scriptingDefineList;
-            bool result;
 
             // Get the current list of scripting define symbols
             scriptingDefineList = PlayerSettings.GetScriptingDefineSymbolsForGroup(targetGroup);
 
             // Return the search result
-            result = (";" + scriptingDefineList + ";").Contains(";" + scriptingDefine + ";");
-            return result;
+            return (";" + scriptingDefineList + ";").Contains(";" + scriptingDefine + ";");
         }
 
         // Receives a scriptingDefine (string) and sets this as a scripting define
